@@ -1,6 +1,6 @@
 using ZalroRia.FENRARIXTuringMedias;
 using System.Runtime.InteropServices; 
-using ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
+using static ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
 
 namespace Turing
 {

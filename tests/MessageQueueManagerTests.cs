@@ -1,0 +1,29 @@
+using HostPreview.Common.Managers;
+using HostPreview.Common.Managers.Interfaces;
+using HostPreview.Common.Types;
+using Xunit;
+
+namespace HostPreview.Tests
+{
+    public class MessageQueueManagerTests
+    {
+        [Fact]
+        public void MessagesComeOutInTheOrderTheyWentIn()
+        {
+            MessageQueueManager<object> outbox = new MessageQueueManager<object>();
+            IMessageQueueManager<object> queue = outbox;
+
+            outbox.Enqueue(new NamedPipeMessage<object>(101, "first"));
+            queue.EnqueueMessageFromData(102, "second");
+            Assert.Equal(2, queue.Count);
+
+            var first = queue.Dequeue();
+            var second = queue.Dequeue();
+            Assert.Equal(101, first.Id);
+            Assert.Equal("first", first.Content);
+            Assert.Equal(102, second.Id);
+            Assert.Equal("second", second.Content);
+            Assert.Equal(0, queue.Count);
+        }
+    }
+}
