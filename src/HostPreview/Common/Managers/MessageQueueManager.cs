@@ -11,6 +11,8 @@ namespace HostPreview.Common.Managers
     /// <typeparam name="T">The message content type.</typeparam>
     public class MessageQueueManager<T> : Queue<INamedPipeMessage<T>>, IMessageQueueManager<T>
 {
+        private readonly object m_lock = new object();
+
         public MessageQueueManager()
         {
         }
@@ -29,9 +31,12 @@ namespace HostPreview.Common.Managers
         /// <param name="message">The message to add.</param>
         public new void Enqueue(INamedPipeMessage<T> message)
         {
-            // The queue is not synchronized, yet Enqueue is called by senders while the sender
-            // task dequeues on another thread.
-            base.Enqueue(message);
+            // Senders enqueue while the sender task dequeues on another thread, so Enqueue (which
+            // EnqueueMessageFromData calls) and Dequeue take the same lock.
+            lock (m_lock)
+            {
+                base.Enqueue(message);
+            }
         }
 
         /// <summary>
@@ -43,7 +48,7 @@ namespace HostPreview.Common.Managers
         {
             INamedPipeMessage<T> message = new NamedPipeMessage<T>(id, data);
             
-            base.Enqueue(message);
+            Enqueue(message);
         }
         /// <summary>
         /// Get the next message from the queue
@@ -51,7 +56,10 @@ namespace HostPreview.Common.Managers
         /// <returns>The next message.</returns>
         public new INamedPipeMessage<T> Dequeue()
         {
-            return base.Dequeue();
+            lock (m_lock)
+            {
+                return base.Dequeue();
+            }
         }
     }
 }
