@@ -5,6 +5,7 @@ using HostPreview.Common.Services.Interfaces;
 using HostPreview.Common.Types.Interfaces;
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -72,6 +73,8 @@ namespace HostPreview.Example
 
             StopWhenStarted(driver);
             StopWhenStarted(preview);
+            File.Delete(Path.Combine(Path.GetTempPath(), toPreview));
+            File.Delete(Path.Combine(Path.GetTempPath(), toDriver));
             return 0;
         }
     }

@@ -5,6 +5,7 @@ using HostPreview.Common.Services.Interfaces;
 using HostPreview.Common.Types.Interfaces;
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
@@ -18,6 +19,7 @@ namespace HostPreview.Tests
         private readonly INamedPipesService<object> m_preview = new NamedPipesService<object>();
         private readonly INamedPipesService<object> m_driver = new NamedPipesService<object>();
         private readonly BlockingCollection<string> m_received = new BlockingCollection<string>();
+        private string[] m_pipeNames = new string[0];
 
         public NamedPipesServiceTests()
         {
@@ -28,6 +30,10 @@ namespace HostPreview.Tests
         {
             StopWhenStarted(m_preview);
             StopWhenStarted(m_driver);
+            foreach (string pipeName in m_pipeNames)
+            {
+                File.Delete(Path.Combine(Path.GetTempPath(), pipeName));
+            }
         }
 
         private static void StopWhenStarted(INamedPipesService<object> service)
@@ -46,6 +52,7 @@ namespace HostPreview.Tests
         {
             string toPreview = "hostpreview-test-" + name + "-in-" + Guid.NewGuid().ToString("N");
             string toDriver = "hostpreview-test-" + name + "-out-" + Guid.NewGuid().ToString("N");
+            m_pipeNames = new[] { toPreview, toDriver };
             Assert.True(m_preview.Start(toPreview, toDriver));
             Assert.True(m_driver.Start(toDriver, toPreview));
         }
