@@ -17,35 +17,31 @@ typedef struct
     int values[FEATURE_COUNT];
 } DriverFeatureValues;
 
-static long long fibonacci_term(int index)
+static void fibonacci_terms(long long terms[TERM_COUNT])
 {
-    long long a = 1, b = 2;
-    while (index-- > 0)
-    {
-        long long next = a + b;
-        a = b;
-        b = next;
-    }
-    return a;
+    terms[0] = 1;
+    terms[1] = 2;
+    for (int i = 2; i < TERM_COUNT; i++)
+        terms[i] = terms[i - 1] + terms[i - 2];
 }
 
 char *EncodeFibonacciManaged(DriverFeatureValues feature_values)
 {
     char *encoded = malloc(FEATURE_COUNT * (TERM_COUNT + 1) + 1);
     char *out = encoded;
+    long long terms[TERM_COUNT];
+    fibonacci_terms(terms);
     for (int v = 0; v < FEATURE_COUNT; v++)
     {
         long long number = (long long)feature_values.values[v] + OFFSET;
         int top = 0;
-        while (fibonacci_term(top + 1) <= number)
+        while (terms[top + 1] <= number)
             top++;
-        char *code = out;
         for (int i = top; i >= 0; i--)
         {
-            long long term = fibonacci_term(i);
-            code[i] = term <= number ? '1' : '0';
-            if (term <= number)
-                number -= term;
+            out[i] = terms[i] <= number ? '1' : '0';
+            if (terms[i] <= number)
+                number -= terms[i];
         }
         out += top + 1;
         *out++ = '1';
@@ -61,10 +57,12 @@ DriverFeatureValues DecodeFibonacciManaged(const char *encoded, int *operation_d
     long long number = 0;
     int index = 0;
     char previous = '0';
+    long long terms[TERM_COUNT];
+    fibonacci_terms(terms);
     *operation_done = 0;
     for (const char *c = encoded; c && *c; c++)
     {
-        if ((*c != '0' && *c != '1') || count == FEATURE_COUNT || index > TERM_COUNT)
+        if ((*c != '0' && *c != '1') || count == FEATURE_COUNT || index == TERM_COUNT)
             break;
         if (*c == '1' && previous == '1')
         {
@@ -79,7 +77,7 @@ DriverFeatureValues DecodeFibonacciManaged(const char *encoded, int *operation_d
             continue;
         }
         if (*c == '1')
-            number += fibonacci_term(index);
+            number += terms[index];
         index++;
         previous = *c;
     }
