@@ -1,6 +1,8 @@
 using HostPreview.Common.Managers;
 using HostPreview.Common.Managers.Interfaces;
 using HostPreview.Common.Types;
+using System;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace HostPreview.Tests
@@ -24,6 +26,32 @@ namespace HostPreview.Tests
             Assert.Equal(102, second.Id);
             Assert.Equal("second", second.Content);
             Assert.Equal(0, queue.Count);
+        }
+
+        [Fact]
+        public void MessagesEnqueuedWhileAnotherThreadDequeuesAreAllKept()
+        {
+            const int total = 200000;
+            IMessageQueueManager<object> queue = new MessageQueueManager<object>();
+            Task sender = Task.Run(() =>
+            {
+                for (int i = 0; i < total; i++)
+                {
+                    queue.EnqueueMessageFromData(i, null);
+                }
+            });
+
+            int next = 0;
+            DateTime deadline = DateTime.UtcNow.AddSeconds(20);
+            while (next < total && DateTime.UtcNow < deadline)
+            {
+                if (queue.Count > 0)
+                {
+                    Assert.Equal(next++, queue.Dequeue().Id);
+                }
+            }
+            sender.Wait();
+            Assert.Equal(total, next);
         }
     }
 }
