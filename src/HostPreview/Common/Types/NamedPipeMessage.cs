@@ -10,8 +10,8 @@ namespace HostPreview.Common.Types
     public class NamedPipeMessage<T> : INamedPipeMessage<T>
 {
         /// <summary>
-        /// The content starts out null, so reading Content for a value-type T before anything is
-        /// assigned throws when the null is unboxed.
+        /// The content starts out null, so reading Content before anything is assigned gives the
+        /// default value of T.
         /// </summary>
         public NamedPipeMessage()
         {
@@ -55,7 +55,7 @@ namespace HostPreview.Common.Types
         /// </summary>
         public T Content
         {
-            get { return (T)content; }
+            get { return content == null ? default(T) : (T)content; }
             set { this.content = value; }
         }
     }
