@@ -201,7 +201,7 @@ namespace HostPreview.Common.Services
             {
                 if (ct.IsCancellationRequested)
                 {
-                    Status = NamedPipesServicestatus.Stopping;
+                    Status = NamedPipesServicestatus.Stopped;
                     return;
                 }
                 Status = NamedPipesServicestatus.Started;
