@@ -111,18 +111,17 @@ namespace HostPreview.Common.Services
                     Task.WaitAll(this.m_callbackTask);
                 }
 
-                int iId = id;
                 // This buffer is never freed here, so it stays with the message passed to the
                 // callback.
                 IntPtr ptrcontent = Marshal.AllocHGlobal(2048);
                 UnsafeMethods.CopyMemory(ptrcontent, content, 2048);
-                INamedPipeMessage<T> message = new NamedPipeMessage<T>(iId, ptrcontent);
+                INamedPipeMessage<T> message = new NamedPipeMessage<T>(id, ptrcontent);
 
                 this.m_callbackTask = Task.Factory.StartNew(() => { callback(message); });
                     
-                // For message 104 with an update delegate, this call blocks until the handler has
+                // For eEndRollData with an update delegate, this call blocks until the handler has
                 // finished and then calls the shared update delegate.
-                if (id == 104 && update != null)
+                if (id == (int)EComLibMessages.eEndRollData && update != null)
                 {
                     Task.WaitAll(this.m_callbackTask);
                     m_update();
