@@ -35,5 +35,5 @@ namespace HostPreview.Common.Services.Interfaces
         void RegisterCallBack(int id, NamedPipeServiceCallback<T> callback, Update update = null);
 
     }
-    public delegate void NamedPipeServiceCallback<T>(INamedPipeMessage<T> Mmssage);
+    public delegate void NamedPipeServiceCallback<T>(INamedPipeMessage<T> message);
 }
