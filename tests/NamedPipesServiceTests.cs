@@ -84,7 +84,7 @@ namespace HostPreview.Tests
         }
 
         [Fact]
-        public void TheUpdateOfMessage104RunsAfterItsHandlerHasFinished()
+        public void TheUpdateOfEndRollDataRunsAfterItsHandlerHasFinished()
         {
             StartBoth("update");
             m_preview.RegisterCallBack((int)EComLibMessages.eEndRollData, message =>
